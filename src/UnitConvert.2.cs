@@ -5,45 +5,6 @@ namespace 备份助手
 {
     public partial class UnitConvert : Form
     {
-        //以下是转换系数
-        double[] VolumRate = { 1000000, 1000, 1, 0.001, 0.000001, 26.4178, 1056.71, 61023.7, 219970, 0.228458, 1.10074, 35.3147, 1.30795 };
-        /// <summary>
-        /// Each rate table, this one and the one above, gives how many of a unit make one base
-        /// unit, indexed by the box Tag. Where an entry is 1, that unit is the base. A new unit
-        /// needs its rate at the index its box carries in Tag.
-        /// </summary>
-        double[] MessRate = { 1000000, 1000, 1, 0.001, 0.000001, 0.0685218, 2.20463, 35.274 };
-        double[] ForceRate = { 1000000, 1000, 1, 0.001, 0.000001, 112.40, 7.23301, 0.500000, 0.547915, 224.8, 2.247 };
-        /// <summary>
-        /// Entries 1 and 5 are both 1, so those two boxes always show the same number.
-        /// </summary>
-        double[] PressureRate = { 0.001, 1, 1000, 1000000, 750.062, 1.00, 101325, 760, 1013250, 10132500, 98066.5, 14.6959, 0.0546807, 51.7151, 6894.76, 98066.8 };
-        /// <summary>
-        /// No entry here is 1, but the scheme still holds. For example, 1 typed in the Tag 4 box
-        /// gives a base of 1 / 1000000, so the Tag 12 box shows 3.6.
-        /// </summary>
-        double[] EngerRate = { 0.000000238846, 0.239006, 239.006, 238846, 1000000, 278, 0.000000278, 0.00000016, 0.000948, 2.388458963203470e-7, 0.000239006, 0.00238846, 3600000, 0.0000239006, 3600, 3412.14, 737.562 };
-        /// <summary>
-        /// The first entry is 1e21. Results that large, or very small, are printed by
-        /// double.ToString in exponent form.
-        /// </summary>
-        double[] PowerRate = { 1000000000000000000000.0, 1000000000000000000, 1000000000000000, 1000000000000, 1000000000, 1000000, 1000, 1, 0.001, 0.000001, 0.0000742764, 2, 1.0000082, 0.99999998, 745.701 };
-        double[] SpeedRate = { 1000000, 1000, 1, 0.001, 0.000001, 3.6, 1.852, 0.5144, 0.3048, 0.001389 };
-        double[] TimeRate = { 1000, 1, 0.001, 0.000001, 3600, 60, 86400, 604800 };
-        //以上转换系数
-
-        double inputValue;  //输入数值
-        /// <summary>
-        /// This array is scratch space shared by every group's handler. Its 30 slots bound how many
-        /// boxes any one handler can copy out.
-        /// </summary>
-        double[] output = new double[30];   //输出数值
-        /// <summary>
-        /// This holds the Tag of the box last handled. Because it is a field, a failed Tag
-        /// conversion leaves it holding the previous box's index.
-        /// </summary>
-        int indexTB;
-
         /// <summary>
         /// Every box of a group is wired to the same handler, which tells the boxes apart only by
         /// Tag. A box left out of this list never triggers updates, though it is still written
@@ -221,9 +182,9 @@ namespace 备份助手
                 // its position in the rate table, below VolumRate.Length.
                 indexTB = Convert.ToInt32(textBox.Tag);
                 // The typed value is divided by its own unit's rate to reach the common base, and
-                // the loop below multiplies that base by every rate. With Tag 1 (rate 1000) and
-                // input 5, the base is 5 / 1000 = 0.005, so the Tag 0 box gets 0.005 × 1000000 =
-                // 5000 and the Tag 2 box gets 0.005.
+                // the loop below multiplies that base by every rate. With Tag 5 (rate 1000) and
+                // input 5, the base is 5 / 1000 = 0.005, so the Tag 3 box gets 0.005 × 1000000 =
+                // 5000 and the Tag 0 box gets 0.005.
                 inputValue = double.Parse(textBox.Text) / VolumRate[indexTB];
             }
             catch (Exception)
@@ -374,8 +335,8 @@ namespace 备份助手
                         textBox.Text = "0";
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
-                    // Tag 2 is the base. Typing 2.20463 in the Tag 6 box gives a base of 1, so the
-                    // Tag 1 box shows 1000.
+                    // Tag 0 is the base. Typing 2000 in the Tag 4 box gives a base of 1, so the
+                    // Tag 2 box shows 1000.
                     inputValue = double.Parse(textBox.Text) / MessRate[indexTB];
                 }
                 catch (Exception)
@@ -510,7 +471,7 @@ namespace 备份助手
                         textBox.Text = "0";
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
-                    // Typing 1 in the Tag 2 box (the base) gives 224.8 in the Tag 9 box.
+                    // Typing 1 in the Tag 0 box (the base) gives 0.224808943 in the Tag 4 box.
                     inputValue = double.Parse(textBox.Text) / ForceRate[indexTB];
                 }
                 catch (Exception)
@@ -581,8 +542,8 @@ namespace 备份助手
                         textBox.Text = "0";
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
-                    // Typing 101325 in the Tag 6 box gives a base of 1, so the Tag 7 box shows 760
-                    // and the Tag 2 box shows 1000.
+                    // Typing 101325.0000016 in the Tag 0 box gives a base of 1, so the Tag 7 box
+                    // shows 759.9375000123 and the Tag 2 box shows 1.013250000016.
                     inputValue = double.Parse(textBox.Text) / PressureRate[indexTB];
                 }
                 catch (Exception)
@@ -661,8 +622,7 @@ namespace 备份助手
         }
 
         /// <summary>
-        /// EngerRate has 17 entries but only 16 boxes are written, so slot 16 is computed and never
-        /// shown.
+        /// This follows the same scheme with EngerRate: 16 boxes for its 16 entries.
         /// </summary>
         private void textBoxE1_KeyUp(object sender, KeyEventArgs e)        //能量
         {
@@ -764,8 +724,8 @@ namespace 备份助手
                     textBox.Text = "0";
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
-                // Tag 7 is the base. Typing 745.701 in the Tag 14 box gives a base of 1, so the
-                // Tag 6 box shows 1000.
+                // Tag 1 is the base. Typing 14.34 in the Tag 14 box gives a base of 1, so the
+                // Tag 0 box shows 1000.
                 inputValue = double.Parse(textBox.Text) / PowerRate[indexTB];
             }
             catch (Exception)
@@ -852,7 +812,7 @@ namespace 备份助手
                     textBox.Text = "0";
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
-                // Typing 3.6 in the Tag 5 box gives a base of 1, so the Tag 1 box shows 1000.
+                // Typing 3.6 in the Tag 1 box gives a base of 1, so the Tag 2 box shows 3600.
                 inputValue = double.Parse(textBox.Text) / SpeedRate[indexTB];
             }
             catch (Exception)
@@ -989,8 +949,8 @@ namespace 备份助手
                         textBox.Text = "0";
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
-                    // Tag 1 is the base. Typing 2 in the Tag 4 box gives 2 / 3600, so the Tag 6
-                    // box shows 2 / 3600 × 86400 = 48.
+                    // Tag 0 is the base. Typing 48 in the Tag 3 box gives 48 / 8760, so the Tag 2
+                    // box shows 48 / 8760 × 365 = 2.
                     inputValue = double.Parse(textBox.Text) / TimeRate[indexTB];
                 }
                 catch (Exception)

@@ -428,11 +428,6 @@ namespace 备份助手
         /// has, so no rate array may be longer than 30 entries (the volume table already has 28).
         /// </summary>
         private double[] output = new double[30];
-        public UnitConvert()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Lets through only digits, '.' and backspace (char 8); every other character is marked
         /// handled so it never reaches the box. Several dots can still be typed, and such text
