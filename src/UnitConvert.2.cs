@@ -172,10 +172,12 @@ namespace 备份助手
             {
                 // An emptied box is rewritten as "0", so deleting the last digit shows 0 there and
                 // zeros in every other box of the group. Setting Text from code does not raise
-                // KeyUp, so this write does not re-enter the handler.
+                // KeyUp, so this write does not re-enter the handler. The caret is put after the 0,
+                // so the next digit typed follows it rather than landing in front.
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
                 // Convert.ToInt32 accepts an int or a numeric string as Tag, and a null Tag
                 // converts to 0 and is treated as the first unit. Each box's Tag must therefore be
@@ -333,6 +335,7 @@ namespace 备份助手
                     if (textBox.Text == "")
                     {
                         textBox.Text = "0";
+                        textBox.SelectionStart = textBox.Text.Length;
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
                     // Tag 0 is the base. Typing 2000 in the Tag 4 box gives a base of 1, so the
@@ -469,6 +472,7 @@ namespace 备份助手
                     if (textBox.Text == "")
                     {
                         textBox.Text = "0";
+                        textBox.SelectionStart = textBox.Text.Length;
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
                     // Typing 1 in the Tag 0 box (the base) gives 0.224808943 in the Tag 4 box.
@@ -540,6 +544,7 @@ namespace 备份助手
                     if (textBox.Text == "")
                     {
                         textBox.Text = "0";
+                        textBox.SelectionStart = textBox.Text.Length;
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
                     // Typing 101325.0000016 in the Tag 0 box gives a base of 1, so the Tag 7 box
@@ -632,6 +637,7 @@ namespace 备份助手
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
                 inputValue = double.Parse(textBox.Text) / EngerRate[indexTB];
@@ -722,6 +728,7 @@ namespace 备份助手
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
                 // Tag 1 is the base. Typing 14.34 in the Tag 14 box gives a base of 1, so the
@@ -810,6 +817,7 @@ namespace 备份助手
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
                 // Typing 3.6 in the Tag 1 box gives a base of 1, so the Tag 2 box shows 3600.
@@ -875,6 +883,7 @@ namespace 备份助手
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
 
@@ -947,6 +956,7 @@ namespace 备份助手
                     if (textBox.Text == "")
                     {
                         textBox.Text = "0";
+                        textBox.SelectionStart = textBox.Text.Length;
                     }
                     indexTB = Convert.ToInt32(textBox.Tag);
                     // Tag 0 is the base. Typing 48 in the Tag 3 box gives 48 / 8760, so the Tag 2

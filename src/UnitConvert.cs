@@ -454,10 +454,12 @@ namespace 备份助手
             try
             {
                 // An emptied box is set to "0" so that parsing succeeds and the other boxes show 0
-                // instead of raising the format message.
+                // instead of raising the format message. The caret goes after that 0, so the next
+                // digit typed follows it.
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
 
                 indexTB = Convert.ToInt32(textBox.Tag);
@@ -624,6 +626,7 @@ namespace 备份助手
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
+                    textBox.SelectionStart = textBox.Text.Length;
                 }
 
                 indexTB = Convert.ToInt32(textBox.Tag);

@@ -113,6 +113,13 @@ namespace 备份助手
             Assert.Equal("0", Field<TextBox>("textBoxA0").Text);
             Shows("textBoxA2", 0);
 
+            // The caret follows the 0, so the next digit typed is not put in front of it.
+            foreach (string box in new[] { "textBox4", "textBoxA0", "textBoxVV1" })
+            {
+                Type(box, "");
+                Assert.Equal(1, Field<TextBox>(box).SelectionStart);
+            }
+
             Type("textBoxVV1", "1.50");
             Assert.Equal("1.50", Field<TextBox>("textBoxVV1").Text);
             Shows("textBoxVV6", 1500);
