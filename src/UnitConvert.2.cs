@@ -181,13 +181,13 @@ namespace 备份助手
                 }
                 // Convert.ToInt32 accepts an int or a numeric string as Tag, and a null Tag
                 // converts to 0 and is treated as the first unit. Each box's Tag must therefore be
-                // its position in the rate table, below VolumRate.Length.
+                // its position in the rate table, below VolumeRate.Length.
                 indexTB = Convert.ToInt32(textBox.Tag);
                 // The typed value is divided by its own unit's rate to reach the common base, and
                 // the loop below multiplies that base by every rate. With Tag 5 (rate 1000) and
                 // input 5, the base is 5 / 1000 = 0.005, so the Tag 3 box gets 0.005 × 1000000 =
                 // 5000 and the Tag 0 box gets 0.005.
-                inputValue = double.Parse(textBox.Text) / VolumRate[indexTB];
+                inputValue = double.Parse(textBox.Text) / VolumeRate[indexTB];
             }
             catch (Exception)
             {
@@ -197,11 +197,11 @@ namespace 备份助手
                 // Tag that is not an integer, and a Tag beyond the end of the rate table.
                 MessageBox.Show("请输入数字，并保证格式正确");
             }
-            // Only the first VolumRate.Length slots of output are rewritten here. The remaining
+            // Only the first VolumeRate.Length slots of output are rewritten here. The remaining
             // slots keep whatever the last handler of any group put there.
-            for (int i = 0; i < VolumRate.Length; i++)
+            for (int i = 0; i < VolumeRate.Length; i++)
             {
-                output[i] = inputValue * VolumRate[i];
+                output[i] = inputValue * VolumeRate[i];
             }
             // Tag is an object, so != compares references, not values. The sender's own Tag is the
             // same object as the one checked here, so the box being typed in is skipped and keeps
@@ -324,7 +324,7 @@ namespace 备份助手
         }
 
         /// <summary>
-        /// This follows the same steps as the volume handler, using MessRate and copying out 27
+        /// This follows the same steps as the volume handler, using MassRate and copying out 27
         /// boxes.
         /// </summary>
         private void textBoxM1_KeyUp(object sender, KeyEventArgs e)            //质量
@@ -340,15 +340,15 @@ namespace 备份助手
                     indexTB = Convert.ToInt32(textBox.Tag);
                     // Tag 0 is the base. Typing 2000 in the Tag 4 box gives a base of 1, so the
                     // Tag 2 box shows 1000.
-                    inputValue = double.Parse(textBox.Text) / MessRate[indexTB];
+                    inputValue = double.Parse(textBox.Text) / MassRate[indexTB];
                 }
                 catch (Exception)
                 {
                     MessageBox.Show("请输入数字，并保证格式正确");
                 }
-                for (int i = 0; i < MessRate.Length; i++)
+                for (int i = 0; i < MassRate.Length; i++)
                 {
-                    output[i] = inputValue * MessRate[i];
+                    output[i] = inputValue * MassRate[i];
                 }
                 if (textBoxM1.Tag != textBox.Tag)
                 {
@@ -627,7 +627,7 @@ namespace 备份助手
         }
 
         /// <summary>
-        /// This follows the same scheme with EngerRate: 16 boxes for its 16 entries.
+        /// This follows the same scheme with EnergyRate: 16 boxes for its 16 entries.
         /// </summary>
         private void textBoxE1_KeyUp(object sender, KeyEventArgs e)        //能量
         {
@@ -640,15 +640,15 @@ namespace 备份助手
                     textBox.SelectionStart = textBox.Text.Length;
                 }
                 indexTB = Convert.ToInt32(textBox.Tag);
-                inputValue = double.Parse(textBox.Text) / EngerRate[indexTB];
+                inputValue = double.Parse(textBox.Text) / EnergyRate[indexTB];
             }
             catch (Exception)
             {
                 MessageBox.Show("请输入数字，并保证格式正确");
             }
-            for (int i = 0; i < EngerRate.Length; i++)
+            for (int i = 0; i < EnergyRate.Length; i++)
             {
-                output[i] = inputValue * EngerRate[i];
+                output[i] = inputValue * EnergyRate[i];
             }
             if (textBoxE1.Tag != textBox.Tag)
             {
