@@ -1010,7 +1010,7 @@ namespace 备份助手
         /// Clearing only sets Text and raises no KeyUp, so nothing is recomputed and no zeros are
         /// written back.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)     //清空压强的输入框
+        private void button3_Click(object sender, EventArgs e)     //清空面积的输入框
         {
             // Only direct children of the page are visited. Labels and other non-TextBox controls
             // are skipped, and boxes inside a nested container on the page are not reached.
@@ -1027,7 +1027,7 @@ namespace 备份助手
         /// Boxes inside a group box are children of that group box, not of the page, so each of the
         /// three group boxes is walked on its own.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)        //清空体积质量的输入框
+        private void button2_Click(object sender, EventArgs e)        //清空体积的输入框
         {
             foreach (Control item in groupBox7.Controls)
             {
@@ -1056,7 +1056,7 @@ namespace 备份助手
         /// The same rule applies here: each of the four group boxes is walked separately, and only
         /// its direct TextBox children are cleared.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)  //清空力的输入框
+        private void button4_Click(object sender, EventArgs e)  //清空质量的输入框
         {
             foreach (Control item in groupBox1.Controls)
             {
@@ -1088,7 +1088,7 @@ namespace 备份助手
             }
         }
 
-        private void button5_Click(object sender, EventArgs e)     //清空能量的框
+        private void button5_Click(object sender, EventArgs e)     //清空力的框
         {
             foreach (Control item in tabPage5.Controls)
             {
@@ -1099,7 +1099,7 @@ namespace 备份助手
             }
         }
 
-        private void button6_Click(object sender, EventArgs e)       //清空功率的框
+        private void button6_Click(object sender, EventArgs e)       //清空压强的框
         {
             foreach (Control item in tabPage6.Controls)
             {
@@ -1110,7 +1110,7 @@ namespace 备份助手
             }
         }
 
-        private void button7_Click(object sender, EventArgs e)       //清空速度的框
+        private void button7_Click(object sender, EventArgs e)       //清空能量的框
         {
             foreach (Control item in tabPage7.Controls)
             {
@@ -1121,7 +1121,7 @@ namespace 备份助手
             }
         }
 
-        private void button8_Click(object sender, EventArgs e)        //清空温度的框
+        private void button8_Click(object sender, EventArgs e)        //清空功率的框
         {
             foreach (Control item in tabPage8.Controls)
             {
@@ -1132,7 +1132,7 @@ namespace 备份助手
             }
         }
 
-        private void button9_Click(object sender, EventArgs e)        //清空时间的框
+        private void button9_Click(object sender, EventArgs e)        //清空速度的框
         {
             foreach (Control item in tabPage9.Controls)
             {
