@@ -429,7 +429,7 @@ namespace 备份助手
         /// </summary>
         private double[] output = new double[30];
         /// <summary>
-        /// Lets through only digits, '.' and backspace (char 8); every other character is marked
+        /// Lets through only digits, '.' and backspace; every other character is marked
         /// handled so it never reaches the box. Several dots can still be typed, and such text
         /// fails double.Parse in the KeyUp handler.
         /// </summary>
@@ -437,7 +437,7 @@ namespace 备份助手
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != 8 && (e.KeyChar != '.'))
+                if (e.KeyChar != (char)Keys.Back && (e.KeyChar != '.'))
                 {
                     e.Handled = true;
                 }
